@@ -174,8 +174,7 @@ namespace CSSSharp
                     }
                     css_text.href = hrf;
 
-                    // "li%2" takes the second li under each node. Without '%' the whole part is
-                    // used as the name, so "a=href" would search for the tag "a=href" and not "a".
+                    // "li%2" takes the second li under each node.
                     string[] wk = wk_.Split('%');
                     if (wk.Length >= 2)
                     {
@@ -184,7 +183,7 @@ namespace CSSSharp
                     }
                     else
                     {
-                        css_text.Name = cssPart;
+                        css_text.Name = wk_;
                         css_text.Value = "";
                     }
 
