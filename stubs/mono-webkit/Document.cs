@@ -11,10 +11,9 @@ namespace Mono.WebKit
     {
         private readonly HtmlAgilityPack.HtmlDocument page;
 
-        public Document(HtmlAgilityPack.HtmlDocument page, string url)
+        public Document(HtmlAgilityPack.HtmlDocument page)
         {
             this.page = page;
-            Url = url;
         }
 
         /// <summary>
@@ -23,8 +22,6 @@ namespace Mono.WebKit
         internal HtmlNode Root => page.DocumentNode.ChildNodes.First(node => node.NodeType == HtmlNodeType.Element);
 
         public IElement DocumentElement => new Element(this, Root);
-
-        public string Url { get; }
 
         public IElement GetElementById(string id)
         {
@@ -57,6 +54,7 @@ namespace Mono.WebKit
         public IElementCollection Links => throw new NotSupportedException();
         public IStylesheetList Stylesheets => throw new NotSupportedException();
         public string Title { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public string Url => throw new NotSupportedException();
         public string VisitedLinkColor { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
         public IWindow Window => throw new NotSupportedException();
         public event EventHandler LoadStopped { add => throw new NotSupportedException(); remove => throw new NotSupportedException(); }

@@ -34,7 +34,7 @@ namespace Mono.WebKit
             }
             HtmlAgilityPack.HtmlDocument page = new HtmlAgilityPack.HtmlDocument();
             page.LoadHtml(html);
-            document = new Document(page, uri.AbsoluteUri);
+            document = new Document(page);
             LoadStarted?.Invoke(this, new LoadStartedEventArgs(uri.AbsoluteUri, ""));
             LoadCommited?.Invoke(this, new LoadCommitedEventArgs(uri.AbsoluteUri));
             LoadFinished?.Invoke(this, new LoadFinishedEventArgs(uri.AbsoluteUri));
