@@ -75,7 +75,7 @@ namespace CSSSharp
                 {
                     col.CssType = ECssType.CssAttribute;
                     string tmp = col_.Substring(1);
-                    string[] lv_1 = tmp.Split('=');
+                    string[] lv_1 = tmp.Split(new char[] { '=' }, 2);
                     if (lv_1.Length >= 2)
                     {
                         col.Name = lv_1[0];
@@ -396,9 +396,9 @@ namespace CSSSharp
             List<HtmlElement> ecol_all = new List<HtmlElement>();
             foreach (HtmlElement elem in ecol)
             {
-                // Recurses into children, so the list overload matches the element itself and
+                // Searches all descendants, so the list overload matches the element itself and
                 // every descendant with that name, case-insensitively on the element's own side.
-                var all = nextName(elem.Children, Name);
+                var all = nextName(elem.All, Name);
                 ecol_all.AddRange(all);
                 if (Name.ToLower().Equals(elem.Name.ToLower()))
                 {
@@ -431,7 +431,7 @@ namespace CSSSharp
                         {
                             if ("a".Equals(TagName.ToLower()))
                             {
-                                if (href)
+                                if (href && !ecol_all.Contains(all_elem))
                                 {
                                     // This writes into the live page: the link text is changed in
                                     // place, and running the selector again appends the href a
@@ -446,7 +446,7 @@ namespace CSSSharp
                     {
                         if ("a".Equals(TagName.ToLower()))
                         {
-                            if (href)
+                            if (href && !ecol_all.Contains(all_elem))
                             {
                                 all_elem.InnerText = all_elem.InnerText + "■" + all_elem.GetAttribute("href");
                             }
@@ -464,7 +464,7 @@ namespace CSSSharp
                     {
                         if ("a".Equals(TagName.ToLower()))
                         {
-                            if (href)
+                            if (href && !ecol_all.Contains(elem))
                             {
                                 elem.InnerText = elem.InnerText + "■" + elem.GetAttribute("href");
                             }
@@ -472,17 +472,17 @@ namespace CSSSharp
                         ecol_all.Add(elem);
                     }
                 }
-                else
+                else if (TagName.Length == 0 || TagName.ToLower().Equals(elem.TagName.ToLower()))
                 {
                     if ("a".Equals(TagName.ToLower()))
                     {
-                        if (href)
+                        if (href && !ecol_all.Contains(elem))
                         {
                             elem.InnerText = elem.InnerText + "■" + elem.GetAttribute("href");
                         }
                     }
-                    // With no nth, the current element is added whatever its tag, so a tag step
-                    // keeps its input elements in the result alongside the descendants.
+                    // With no nth, the current element is added too when its tag matches; an empty
+                    // tag, from two spaces in a row, keeps every input element.
                     ecol_all.Add(elem);
                 }
             }
@@ -508,7 +508,7 @@ namespace CSSSharp
                         {
                             if ("a".Equals(TagName.ToLower()))
                             {
-                                if (href)
+                                if (href && !ecol_all.Contains(all_elem))
                                 {
                                     all_elem.InnerText = all_elem.InnerText + "■" + all_elem.GetAttribute("href");
                                 }
@@ -521,7 +521,7 @@ namespace CSSSharp
 
                         if ("a".Equals(TagName.ToLower()))
                         {
-                            if (href)
+                            if (href && !ecol_all.Contains(all_elem))
                             {
                                 all_elem.InnerText = all_elem.InnerText + "■" + all_elem.GetAttribute("href");
                             }
@@ -536,7 +536,7 @@ namespace CSSSharp
                     {
                         if ("a".Equals(TagName.ToLower()))
                         {
-                            if (href)
+                            if (href && !ecol_all.Contains(elem))
                             {
                                 elem.InnerText = elem.InnerText + "■" + elem.GetAttribute("href");
                             }
@@ -544,11 +544,11 @@ namespace CSSSharp
                         ecol_all.Add(elem);
                     }
                 }
-                else
+                else if (TagName.Length == 0 || TagName.ToLower().Equals(elem.TagName.ToLower()))
                 {
                     if ("a".Equals(TagName.ToLower()))
                     {
-                        if (href)
+                        if (href && !ecol_all.Contains(elem))
                         {
                             elem.InnerText = elem.InnerText + "■" + elem.GetAttribute("href");
                         }
@@ -566,9 +566,9 @@ namespace CSSSharp
             List<HtmlElement> ecol_all = new List<HtmlElement>();
             foreach (HtmlElement elem in ecol)
             {
-                // Compares the whole className attribute, so an element with class "a b" does not
-                // match ".a".
-                if (ClassName.ToLower().Equals(elem.GetAttribute("className").ToLower()))
+                // Compares each space-separated name in className, so an element with class "a b"
+                // matches ".a".
+                if (elem.GetAttribute("className").ToLower().Split(' ').Contains(ClassName.ToLower()))
                 {
                     ecol_all.Add(elem);
                 }
@@ -580,7 +580,7 @@ namespace CSSSharp
             List<HtmlElement> ecol_all = new List<HtmlElement>();
             foreach (HtmlElement elem in ecol)
             {
-                if (ClassName.ToLower().Equals(elem.GetAttribute("className").ToLower()))
+                if (elem.GetAttribute("className").ToLower().Split(' ').Contains(ClassName.ToLower()))
                 {
                     ecol_all.Add(elem);
                 }
@@ -629,18 +629,17 @@ namespace CSSSharp
 
             // With step > 0 this takes positions Nth, Nth+step, Nth+2*step, ... (1-based). For Nth
             // 2, step 3 and 10 elements: indexes 1, 4, 7, giving elements 2, 5, 8.
-            if (ecol.Count >= NthInt && nThBaseInt > 0)
+            if (ecol.Count >= NthInt && NthInt > 0 && nThBaseInt > 0)
             {
-                // With Nth 0 the first index is -1, which throws; Nth must be 1 or more.
+                // Nth must be 1 or more; with Nth 0 or less nothing is taken.
                 for (int i = 1; (NthInt + (i - 1) * nThBaseInt - 1) < ecol.Count; i++)
                 {
                     ecol_all.Add(ecol[NthInt + (i - 1) * nThBaseInt - 1]);
                 }
             }
-            else if (ecol.Count >= NthInt)
+            else if (ecol.Count >= NthInt && NthInt > 0)
             {
-                // With no step only the single Nth element is taken; Nth 0 here also gives index
-                // -1.
+                // With no step only the single Nth element is taken.
                 ecol_all.Add(ecol[NthInt - 1]);
             }
             return ecol_all;
@@ -655,14 +654,14 @@ namespace CSSSharp
             int nThBaseInt = 0;
             int.TryParse(nThBase, out nThBaseInt);
             List<HtmlElement> ecol_all = new List<HtmlElement>();
-            if (ecol.Count >= NthInt && nThBaseInt > 0)
+            if (ecol.Count >= NthInt && NthInt > 0 && nThBaseInt > 0)
             {
                 for (int i = 1; (NthInt + (i - 1) * nThBaseInt - 1) < ecol.Count; i++)
                 {
                     ecol_all.Add(ecol[NthInt + (i - 1) * nThBaseInt - 1]);
                 }
             }
-            else if (ecol.Count >= NthInt)
+            else if (ecol.Count >= NthInt && NthInt > 0)
             {
                 ecol_all.Add(ecol[NthInt - 1]);
             }

@@ -87,7 +87,7 @@ namespace CSSSharp
                 {
                     css_text.CssType = ECssType.CssAttribute;
                     string wk__ = cssPart.Substring(1);
-                    string[] wk = wk__.Split('=');
+                    string[] wk = wk__.Split(new char[] { '=' }, 2);
                     if (wk.Length >= 2)
                     {
                         css_text.Name = wk[0];
@@ -412,9 +412,8 @@ namespace CSSSharp
 
         }
         /// <summary>
-        /// Walks the subtree of each node and collects elements whose name matches, ignoring case.
-        /// Recursion goes through the collection overload, which asks the document-level name
-        /// lookup for each child collection.
+        /// Walks the subtree of each node and collects elements whose name matches, ignoring case
+        /// on the node itself. The collection overload filters node.All, every descendant.
         /// </summary>
         private List<HtmlElement> nextName(List<HtmlElement> ecol, string Name)
         {
@@ -422,7 +421,7 @@ namespace CSSSharp
 
             foreach (HtmlElement node in ecol)
             {
-                List<HtmlElement> items = nextName(node.Children, Name);
+                List<HtmlElement> items = nextName(node.All, Name);
                 nodeCols.AddRange(items);
                 if (Name.ToLower().Equals(node.Name.ToLower()))
                 {
@@ -436,9 +435,9 @@ namespace CSSSharp
 
         /// <summary>
         /// nth is 1-based; 0 or text that does not parse means all matches. Besides the matching
-        /// descendants, the node itself is added: always when nth is 0, and only when its tag
-        /// matches and the count lines up when nth is set. The collection overload returns
-        /// duplicates, because doc.All lists nested elements again.
+        /// descendants, the node itself is added when its tag matches (any node for an empty tag)
+        /// if nth is 0, and when its tag matches and the count lines up if nth is set. The
+        /// collection overload returns duplicates, because doc.All lists nested elements again.
         /// </summary>
         private List<HtmlElement> nextTagName(HtmlElementCollection ecol, string TagName, string nth="0",bool href=false)
         {
@@ -455,12 +454,11 @@ namespace CSSSharp
                     {
                         if (idx==iNth)
                         {
-                            // Appending the href changes the page's text, and it happens each time
-                            // a link is reached, so a link found twice gets its href appended
-                            // twice.
+                            // Appending the href changes the page's text, once a run: a link found
+                            // twice is in the list already and is left as it is.
                             if ("a".Equals(TagName.ToLower()))
                             {
-                                if (href)
+                                if (href && !nodeCols.Contains(node2))
                                 {
                                     node2.InnerText = node2.InnerText + "■" + node2.GetAttribute("href");
                                 }
@@ -472,7 +470,7 @@ namespace CSSSharp
                     {
                         if ("a".Equals(TagName.ToLower()))
                         {
-                            if(href)
+                            if (href && !nodeCols.Contains(node2))
                             {
                                 node2.InnerText = node2.InnerText + "■" + node2.GetAttribute("href");
                             }
@@ -491,7 +489,7 @@ namespace CSSSharp
                         {
                             if ("a".Equals(TagName.ToLower()))
                             {
-                                if (href)
+                                if (href && !nodeCols.Contains(node))
                                 {
                                     node.InnerText = node.InnerText + "■" + node.GetAttribute("href");
                                 }
@@ -500,11 +498,11 @@ namespace CSSSharp
                         }
                     }
                 }
-                else
+                else if (TagName.Length == 0 || TagName.ToLower().Equals(node.TagName.ToLower()))
                 {
                     if ("a".Equals(TagName.ToLower()))
                     {
-                        if (href)
+                        if (href && !nodeCols.Contains(node))
                         {
                             node.InnerText = node.InnerText + "■" + node.GetAttribute("href");
                         }
@@ -532,7 +530,7 @@ namespace CSSSharp
                         {
                             if ("a".Equals(TagName.ToLower()))
                             {
-                                if (href)
+                                if (href && !nodeCols.Contains(node2))
                                 {
                                     node2.InnerText = node2.InnerText + "■" + node2.GetAttribute("href");
                                 }
@@ -544,7 +542,7 @@ namespace CSSSharp
                     {
                         if ("a".Equals(TagName.ToLower()))
                         {
-                            if (href)
+                            if (href && !nodeCols.Contains(node2))
                             {
                                 node2.InnerText = node2.InnerText + "■" + node2.GetAttribute("href");
                             }
@@ -561,7 +559,7 @@ namespace CSSSharp
                         {
                             if ("a".Equals(TagName.ToLower()))
                             {
-                                if (href)
+                                if (href && !nodeCols.Contains(node))
                                 {
                                     node.InnerText = node.InnerText + "■" + node.GetAttribute("href");
                                 }
@@ -570,11 +568,11 @@ namespace CSSSharp
                         }
                     }
                 }
-                else
+                else if (TagName.Length == 0 || TagName.ToLower().Equals(node.TagName.ToLower()))
                 {
                     if ("a".Equals(TagName.ToLower()))
                     {
-                        if (href)
+                        if (href && !nodeCols.Contains(node))
                         {
                             node.InnerText = node.InnerText + "■" + node.GetAttribute("href");
                         }
@@ -586,8 +584,8 @@ namespace CSSSharp
             return nodeCols.Distinct().ToList();
         }
         /// <summary>
-        /// Compares the whole className attribute, ignoring case, so "a b" does not match ".a". The
-        /// name is the DOM property "className", not "class".
+        /// Compares each space-separated name in className, ignoring case, so "a b" matches ".a".
+        /// The name is the DOM property "className", not "class".
         /// </summary>
         private List<HtmlElement> nextClassName(HtmlElementCollection ecol, string ClassName)
         {
@@ -596,7 +594,7 @@ namespace CSSSharp
             foreach(HtmlElement node in ecol)
             {
                 string cname = node.GetAttribute("className").ToLower();
-                if (ClassName.ToLower().Equals(cname))
+                if (cname.Split(' ').Contains(ClassName.ToLower()))
                 {
                     nodeCols.Add(node);
                 }
@@ -609,7 +607,7 @@ namespace CSSSharp
             foreach (HtmlElement node in ecol)
             {
                 string cname = node.GetAttribute("className").ToLower();
-                if (ClassName.ToLower().Equals(cname))
+                if (cname.Split(' ').Contains(ClassName.ToLower()))
                 {
                     nodeCols.Add(node);
                 }
@@ -662,16 +660,15 @@ namespace CSSSharp
             List<HtmlElement> nodeCols = new List<HtmlElement>();
 
             // The stepping form needs base above 0, otherwise the loop would never advance.
-            // Without a base only the single Nth item is taken. An Nth of 0 or less ends up
-            // indexing position -1 or lower and throws.
-            if (ecol.Count>=iNth && iBase > 0)
+            // Without a base only the single Nth item is taken. An Nth of 0 or less takes nothing.
+            if (ecol.Count>=iNth && iNth > 0 && iBase > 0)
             {
                 for (int i = 1; iNth + ( i- 1) * iBase - 1<ecol.Count; i++)
                 {
                     nodeCols.Add(ecol[iNth + (i - 1) * iBase - 1]);
                 }
             }
-            else if (ecol.Count >= iNth)
+            else if (ecol.Count >= iNth && iNth > 0)
             {
                 nodeCols.Add(ecol[iNth - 1]);
             }
@@ -684,14 +681,14 @@ namespace CSSSharp
             int iBase = 0;
             int.TryParse(nThBase, out iBase);
             List<HtmlElement> nodeCols = new List<HtmlElement>();
-            if (ecol.Count >= iNth && iBase > 0)
+            if (ecol.Count >= iNth && iNth > 0 && iBase > 0)
             {
                 for (int i = 1; iNth + (i - 1) * iBase - 1 < ecol.Count; i++)
                 {
                     nodeCols.Add(ecol[iNth + (i - 1) * iBase - 1]);
                 }
             }
-            else if (ecol.Count >= iNth)
+            else if (ecol.Count >= iNth && iNth > 0)
             {
                 nodeCols.Add(ecol[iNth - 1]);
             }

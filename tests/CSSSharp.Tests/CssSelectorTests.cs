@@ -40,6 +40,16 @@ namespace CSSSharp.Tests
             return new CssSelector(selector).selectElementList(document);
         }
 
+        /// <summary>
+        /// Runs the selector through both parts, CssSelector and CssSelectorTest, which must agree.
+        /// </summary>
+        private List<HtmlElement> SelectBoth(string selector)
+        {
+            List<HtmlElement> found = Select(selector);
+            Assert.Equal(found, new CssSelectorTest(selector).selectElementList(document));
+            return found;
+        }
+
         private static string[] Texts(IEnumerable<HtmlElement> elements)
         {
             return elements.Select(element => element.InnerText).ToArray();
@@ -52,9 +62,9 @@ namespace CSSSharp.Tests
         }
 
         [Fact]
-        public void ClassMatchesTheWholeClassNameWithoutCase()
+        public void ClassMatchesOneOfTheClassNamesWithoutCase()
         {
-            Assert.Equal(new[] { "one", "three" }, Texts(Select(".ITEM")));
+            Assert.Equal(new[] { "one", "two", "three" }, Texts(SelectBoth(".ITEM")));
         }
 
         [Fact]
@@ -67,6 +77,8 @@ namespace CSSSharp.Tests
         public void NameFindsTheNamedElement()
         {
             Assert.Equal(new[] { "INPUT" }, Select("@user").Select(element => element.TagName));
+            // After a step the whole subtree is searched, not only the children.
+            Assert.Equal(new[] { "INPUT" }, SelectBoth("#main @user").Select(element => element.TagName));
         }
 
         [Fact]
@@ -77,9 +89,10 @@ namespace CSSSharp.Tests
         }
 
         [Fact]
-        public void TagTakesTheDescendantsAndKeepsItsInput()
+        public void TagTakesTheElementsWithThatTag()
         {
-            Assert.Equal(new[] { "LI", "LI", "LI", "LI", "LI", "UL" }, Select("#list li").Select(element => element.TagName));
+            Assert.Equal(new[] { "LI", "LI", "LI", "LI", "LI" }, Select("#list li").Select(element => element.TagName));
+            Assert.Equal(new[] { "next", "other" }, Texts(SelectBoth("a")));
             Assert.Equal(new[] { "two" }, Texts(Select("#main li%2")));
         }
 
@@ -87,13 +100,15 @@ namespace CSSSharp.Tests
         public void HrefAppendsTheLinkTarget()
         {
             Assert.Equal("other■other.html", new CssSelector("#side a=href").selectElement(document).InnerText);
+            // Over the whole page each link gets its href once a run, though many elements hold it.
+            Assert.Equal(new[] { "next■next.html", "other■other.html■other.html" }, Texts(Select("a=href")));
+            Assert.Equal(new[] { "next■next.html■next.html", "other■other.html■other.html■other.html" }, Texts(new CssSelectorTest("a=href").selectElementList(document)));
         }
 
         [Fact]
         public void LaterTokensNarrowTheResult()
         {
-            Assert.Equal(new[] { "one", "three" }, Texts(Select("#list li .item")));
-            Assert.Equal(new[] { "INPUT" }, Select("#main @user").Select(element => element.TagName));
+            Assert.Equal(new[] { "other" }, Texts(Select("#side a")));
         }
 
         [Fact]
@@ -107,7 +122,7 @@ namespace CSSSharp.Tests
         [Fact]
         public void ATokenThatMatchesNothingRestartsFromThePage()
         {
-            Assert.Equal(new[] { "one", "three" }, Texts(Select("#nothing .item")));
+            Assert.Equal(new[] { "one", "two", "three" }, Texts(Select("#nothing .item")));
         }
 
         [Fact]
@@ -123,7 +138,7 @@ namespace CSSSharp.Tests
         [Fact]
         public void TwoSpacesKeepTheCurrentElements()
         {
-            Assert.Equal(new[] { "A", "DIV" }, Select("#side  a").Select(element => element.TagName));
+            Assert.Equal(new[] { "other" }, Texts(Select("#side  a")));
         }
 
         [Fact]
