@@ -22,27 +22,27 @@ namespace CSSSharp
             cssString = SpaceEncode(cssString_);
             // Consecutive spaces yield empty tokens; an empty token falls through to the tag
             // branch with an empty Name.
-            string[] cols_ = cssString.Split(' ');
-            foreach (string col_ in cols_)
+            string[] tokens = cssString.Split(' ');
+            foreach (string token in tokens)
             {
                 CssCol col = new CssCol();
-                if (col_.StartsWith("#"))
+                if (token.StartsWith("#"))
                 {
                     col.CssType = ECssType.CssId;
                     // Split on '=' always returns at least one element, so the final else branch
                     // for an empty array is never reached.
-                    string[] lv_1 = col_.Substring(1).Split('=');
-                    if (lv_1.Length >= 2)
+                    string[] pieces = token.Substring(1).Split('=');
+                    if (pieces.Length >= 2)
                     {
-                        col.Name = lv_1[0];
+                        col.Name = pieces[0];
                         // Only the part after the first '=' is kept; a value holding a second '='
                         // is cut there. Quotes are stripped after the placeholder is turned back
                         // into spaces.
-                        col.Value = SpaceDecode(lv_1[1]).Replace("\"", "");
+                        col.Value = SpaceDecode(pieces[1]).Replace("\"", "");
                     }
-                    else if (lv_1.Length >= 1)
+                    else if (pieces.Length >= 1)
                     {
-                        col.Name = lv_1[0];
+                        col.Name = pieces[0];
                         col.Value = "";
                     }
                     else
@@ -51,18 +51,18 @@ namespace CSSSharp
                         col.Value = "";
                     }
                 }
-                else if (col_.StartsWith("."))
+                else if (token.StartsWith("."))
                 {
                     col.CssType = ECssType.CssClass;
-                    string[] lv_1 = col_.Substring(1).Split('=');
-                    if (lv_1.Length >= 2)
+                    string[] pieces = token.Substring(1).Split('=');
+                    if (pieces.Length >= 2)
                     {
-                        col.Name = lv_1[0];
-                        col.Value = SpaceDecode(lv_1[1]).Replace("\"", "");
+                        col.Name = pieces[0];
+                        col.Value = SpaceDecode(pieces[1]).Replace("\"", "");
                     }
-                    else if (lv_1.Length >= 1)
+                    else if (pieces.Length >= 1)
                     {
-                        col.Name = lv_1[0];
+                        col.Name = pieces[0];
                         col.Value = "";
                     }
                     else
@@ -71,19 +71,18 @@ namespace CSSSharp
                         col.Value = "";
                     }
                 }
-                else if (col_.StartsWith(":"))
+                else if (token.StartsWith(":"))
                 {
                     col.CssType = ECssType.CssAttribute;
-                    string tmp = col_.Substring(1);
-                    string[] lv_1 = tmp.Split(new char[] { '=' }, 2);
-                    if (lv_1.Length >= 2)
+                    string[] pieces = token.Substring(1).Split(new char[] { '=' }, 2);
+                    if (pieces.Length >= 2)
                     {
-                        col.Name = lv_1[0];
-                        col.Value = SpaceDecode(lv_1[1]).Replace("\"", "");
+                        col.Name = pieces[0];
+                        col.Value = SpaceDecode(pieces[1]).Replace("\"", "");
                     }
-                    else if (lv_1.Length >= 1)
+                    else if (pieces.Length >= 1)
                     {
-                        col.Name = lv_1[0];
+                        col.Name = pieces[0];
                         col.Value = "";
                     }
                     else
@@ -92,19 +91,18 @@ namespace CSSSharp
                         col.Value = "";
                     }
                 }
-                else if (col_.StartsWith("@"))
+                else if (token.StartsWith("@"))
                 {
                     col.CssType = ECssType.CssName;
-                    string tmp = col_.Substring(1);
-                    string[] lv_1 = tmp.Split('=');
-                    if (lv_1.Length >= 2)
+                    string[] pieces = token.Substring(1).Split('=');
+                    if (pieces.Length >= 2)
                     {
-                        col.Name = lv_1[0];
-                        col.Value = SpaceDecode(lv_1[1]).Replace("\"", "");
+                        col.Name = pieces[0];
+                        col.Value = SpaceDecode(pieces[1]).Replace("\"", "");
                     }
-                    else if (lv_1.Length >= 1)
+                    else if (pieces.Length >= 1)
                     {
-                        col.Name = lv_1[0];
+                        col.Name = pieces[0];
                         col.Value = "";
                     }
                     else
@@ -113,25 +111,25 @@ namespace CSSSharp
                         col.Value = "";
                     }
                 }
-                else if (col_.StartsWith("%"))
+                else if (token.StartsWith("%"))
                 {
                     col.CssType = ECssType.NthChild;
 
-                    string tmp = col_.Substring(1);
+                    string nthText = token.Substring(1);
                     // Value is first set to the whole text after '%', then overwritten by the part
                     // before the first comma. "%2,3" gives Value "2" and nThBase "3".
-                    string[] lv_1 = tmp.Split(',');
-                    col.Value = tmp;
-                    if (lv_1.Length >= 2)
+                    string[] pieces = nthText.Split(',');
+                    col.Value = nthText;
+                    if (pieces.Length >= 2)
                     {
                         col.Name = "Nth";
-                        col.Value = lv_1[0];
-                        col.nThBase = lv_1[1];
+                        col.Value = pieces[0];
+                        col.nThBase = pieces[1];
                     }
-                    else if (lv_1.Length >= 1)
+                    else if (pieces.Length >= 1)
                     {
                         col.Name = "Nth";
-                        col.Value = lv_1[0];
+                        col.Value = pieces[0];
                         col.nThBase = "";
                     }
                     else
@@ -145,16 +143,15 @@ namespace CSSSharp
                 {
                     col.CssType = ECssType.CssTag;
 
-                    string tmp = col_;
+                    string tagText = token;
                     // "a=href" marks the token so matched links get their href appended to their
                     // text; any other text after '=' is dropped and the flag stays false.
-                    string[] hrefstr_ = tmp.Split('=');
+                    string[] hrefPieces = tagText.Split('=');
                     bool hrefflg = false;
-                    if (hrefstr_.Length >= 2)
+                    if (hrefPieces.Length >= 2)
                     {
-                        tmp = hrefstr_[0];
-                        string woHref = hrefstr_[1];
-                        if ("href".Equals(woHref))
+                        tagText = hrefPieces[0];
+                        if ("href".Equals(hrefPieces[1]))
                         {
                             hrefflg = true;
                         }
@@ -163,15 +160,15 @@ namespace CSSSharp
 
                     // "li%3" selects the third li under each current element; nTh stays null when
                     // no '%' is present, which parses as 0, meaning all.
-                    string[] lv_1 = tmp.Split('%');
-                    if (lv_1.Length >= 2)
+                    string[] pieces = tagText.Split('%');
+                    if (pieces.Length >= 2)
                     {
-                        col.Name = lv_1[0];
-                        col.nTh = lv_1[1];
+                        col.Name = pieces[0];
+                        col.nTh = pieces[1];
                     }
                     else
                     {
-                        col.Name = tmp;
+                        col.Name = tagText;
                         col.Value = "";
                     }
                 }
@@ -355,10 +352,10 @@ namespace CSSSharp
                 // GetElementById searches the whole document, not the element's subtree, so every
                 // input element yields the same match and the list holds one copy per input
                 // element until Distinct runs.
-                HtmlElement ecol_tmp = elem.Document.GetElementById(idName);
-                if (ecol_tmp != null)
+                HtmlElement idElem = elem.Document.GetElementById(idName);
+                if (idElem != null)
                 {
-                    ecol_all.Add(ecol_tmp);
+                    ecol_all.Add(idElem);
                 }
             }
             return ecol_all;
@@ -368,10 +365,10 @@ namespace CSSSharp
             List<HtmlElement> ecol_all = new List<HtmlElement>();
             foreach (HtmlElement elem in ecol)
             {
-                HtmlElement ecol_tmp = elem.Document.GetElementById(idName);
-                if (ecol_tmp != null)
+                HtmlElement idElem = elem.Document.GetElementById(idName);
+                if (idElem != null)
                 {
-                    ecol_all.Add(ecol_tmp);
+                    ecol_all.Add(idElem);
                 }
             }
             return ecol_all;
@@ -671,28 +668,28 @@ namespace CSSSharp
         {
             // Toggles on each double quote, so quotes must come in pairs; an unclosed quote makes
             // every later space part of the value.
-            bool kakkoflg = false;
-            System.Text.StringBuilder lv_1 = new System.Text.StringBuilder();
+            bool inQuote = false;
+            System.Text.StringBuilder encoded = new System.Text.StringBuilder();
             for (int i = 0; i < line.Length; i++)
             {
-                string tmp = line[i].ToString();
-                if ("\"".Equals(tmp))
+                string c = line[i].ToString();
+                if ("\"".Equals(c))
                 {
-                    kakkoflg = ((kakkoflg) ? (false) : (true));
+                    inQuote = !inQuote;
                 }
-                if (" ".Equals(tmp))
+                if (" ".Equals(c))
                 {
-                    if (kakkoflg)
+                    if (inQuote)
                     {
                         // This placeholder is only undone by SpaceDecode on values after '='; a
                         // quoted space elsewhere, such as in a tag or id token, stays as the
                         // literal placeholder text.
-                        tmp = "<spc>";
+                        c = "<spc>";
                     }
                 }
-                lv_1.Append(tmp);
+                encoded.Append(c);
             }
-            return lv_1.ToString();
+            return encoded.ToString();
         }
         private string SpaceDecode(string strg)
         {
