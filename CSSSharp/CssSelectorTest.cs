@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -39,156 +38,153 @@ namespace CSSSharp
         {
             this.cssString = SpaceEncode(cssString_);
 
-            string[] part = cssString.Split(' ');
-            foreach (string cssPart in part)
+            string[] parts = cssString.Split(' ');
+            foreach (string cssPart in parts)
             {
-                var css_text = new CssCol();
+                var col = new CssCol();
                 if (cssPart.StartsWith("#"))
                 {
-                    css_text.CssType = ECssType.CssId;
-                    string[] wk = cssPart.Substring(1).Split('=');
-                    if (wk.Length>=2)
+                    col.CssType = ECssType.CssId;
+                    string[] pieces = cssPart.Substring(1).Split('=');
+                    if (pieces.Length>=2)
                     {
-                        css_text.Name = wk[0];
-                        css_text.Value = SpaceDecode(wk[1]).Replace("\"", "");
+                        col.Name = pieces[0];
+                        col.Value = SpaceDecode(pieces[1]).Replace("\"", "");
                     }
-                    else if(wk.Length>=1)
+                    else if(pieces.Length>=1)
                     {
-                        css_text.Name = wk[0];
-                        css_text.Value = "";
+                        col.Name = pieces[0];
+                        col.Value = "";
                     }
                     else
                     {
-                        css_text.Name = "";
-                        css_text.Value = "";
+                        col.Name = "";
+                        col.Value = "";
                     }
                 }
                 else if (cssPart.StartsWith("."))
                 {
-                    css_text.CssType = ECssType.CssClass;
-                    string[] wk = cssPart.Substring(1).Split('=');
-                    if (wk.Length >= 2)
+                    col.CssType = ECssType.CssClass;
+                    string[] pieces = cssPart.Substring(1).Split('=');
+                    if (pieces.Length >= 2)
                     {
-                        css_text.Name = wk[0];
-                        css_text.Value = SpaceDecode(wk[1]).Replace("\"", "");
+                        col.Name = pieces[0];
+                        col.Value = SpaceDecode(pieces[1]).Replace("\"", "");
                     }
-                    else if (wk.Length >= 1)
+                    else if (pieces.Length >= 1)
                     {
-                        css_text.Name = wk[0];
-                        css_text.Value = "";
+                        col.Name = pieces[0];
+                        col.Value = "";
                     }
                     else
                     {
-                        css_text.Name = "";
-                        css_text.Value = "";
+                        col.Name = "";
+                        col.Value = "";
                     }
                 }
                 else if (cssPart.StartsWith(":"))
                 {
-                    css_text.CssType = ECssType.CssAttribute;
-                    string wk__ = cssPart.Substring(1);
-                    string[] wk = wk__.Split(new char[] { '=' }, 2);
-                    if (wk.Length >= 2)
+                    col.CssType = ECssType.CssAttribute;
+                    string[] pieces = cssPart.Substring(1).Split(new char[] { '=' }, 2);
+                    if (pieces.Length >= 2)
                     {
-                        css_text.Name = wk[0];
-                        css_text.Value = SpaceDecode(wk[1]).Replace("\"", "");
+                        col.Name = pieces[0];
+                        col.Value = SpaceDecode(pieces[1]).Replace("\"", "");
                     }
-                    else if (wk.Length >= 1)
+                    else if (pieces.Length >= 1)
                     {
-                        css_text.Name = wk[0];
-                        css_text.Value = "";
+                        col.Name = pieces[0];
+                        col.Value = "";
                     }
                     else
                     {
-                        css_text.Name = "";
-                        css_text.Value = "";
+                        col.Name = "";
+                        col.Value = "";
                     }
                 }
                 else if (cssPart.StartsWith("@"))
                 {
-                    css_text.CssType = ECssType.CssName;
-                    string wk__ = cssPart.Substring(1);
-                    string[] wk = wk__.Split('=');
-                    if (wk.Length >= 2)
+                    col.CssType = ECssType.CssName;
+                    string[] pieces = cssPart.Substring(1).Split('=');
+                    if (pieces.Length >= 2)
                     {
-                        css_text.Name = wk[0];
-                        css_text.Value = SpaceDecode(wk[1]).Replace("\"", "");
+                        col.Name = pieces[0];
+                        col.Value = SpaceDecode(pieces[1]).Replace("\"", "");
                     }
-                    else if (wk.Length >= 1)
+                    else if (pieces.Length >= 1)
                     {
-                        css_text.Name = wk[0];
-                        css_text.Value = "";
+                        col.Name = pieces[0];
+                        col.Value = "";
                     }
                     else
                     {
-                        css_text.Name = "";
-                        css_text.Value = "";
+                        col.Name = "";
+                        col.Value = "";
                     }
                 }
                 else if (cssPart.StartsWith("%"))
                 {
-                    css_text.CssType = ECssType.NthChild;
-                    string wk___ = cssPart.Substring(1);
-                    string[] wk = wk___.Split(',');
+                    col.CssType = ECssType.NthChild;
+                    string nthText = cssPart.Substring(1);
+                    string[] pieces = nthText.Split(',');
                     // This value is always overwritten below, because Split returns at least one
                     // element even for an empty string.
-                    css_text.Value = wk___;
+                    col.Value = nthText;
                     // "%3,2" gives Value "3" and nThBase "2", meaning every second element
                     // starting at the third. "%3" gives only the third.
-                    if (wk.Length >= 2)
+                    if (pieces.Length >= 2)
                     {
-                        css_text.Name = "Nth";
-                        css_text.Value = wk[0];
-                        css_text.nThBase = wk[1];
+                        col.Name = "Nth";
+                        col.Value = pieces[0];
+                        col.nThBase = pieces[1];
                     }
-                    else if (wk.Length >= 1)
+                    else if (pieces.Length >= 1)
                     {
-                        css_text.Name = "Nth";
-                        css_text.Value = wk[0];
-                        css_text.nThBase = "";
+                        col.Name = "Nth";
+                        col.Value = pieces[0];
+                        col.nThBase = "";
                     }
                     else
                     {
-                        css_text.Name = "";
-                        css_text.Value = "";
-                        css_text.nThBase = "";
+                        col.Name = "";
+                        col.Value = "";
+                        col.nThBase = "";
                     }
 
                 }
                 else
                 {
-                    css_text.CssType = ECssType.CssTag;
-                    string wk_ = cssPart;
+                    col.CssType = ECssType.CssTag;
+                    string tagText = cssPart;
                     // "a=href" sets href, which makes the tag search append each matched link's
                     // href attribute to its text. Any other text after '=' is ignored.
-                    string[] wk__ = wk_.Split('=');
-                    var hrf = false;
-                    if (wk__.Length >= 2)
+                    string[] hrefPieces = tagText.Split('=');
+                    var hrefflg = false;
+                    if (hrefPieces.Length >= 2)
                     {
-                        wk_ = wk__[0];
-                        var wk3 = wk__[1];
-                        if ("href".Equals(wk3))
+                        tagText = hrefPieces[0];
+                        if ("href".Equals(hrefPieces[1]))
                         {
-                            hrf = true;
+                            hrefflg = true;
                         }
                     }
-                    css_text.href = hrf;
+                    col.href = hrefflg;
 
                     // "li%2" takes the second li under each node.
-                    string[] wk = wk_.Split('%');
-                    if (wk.Length >= 2)
+                    string[] pieces = tagText.Split('%');
+                    if (pieces.Length >= 2)
                     {
-                        css_text.Name = wk[0];
-                        css_text.nTh = wk[1];
+                        col.Name = pieces[0];
+                        col.nTh = pieces[1];
                     }
                     else
                     {
-                        css_text.Name = wk_;
-                        css_text.Value = "";
+                        col.Name = tagText;
+                        col.Value = "";
                     }
 
                 }
-                CssCols.Add(css_text);
+                CssCols.Add(col);
             }
         }
         /// <summary>
@@ -202,69 +198,69 @@ namespace CSSSharp
             HtmlElementCollection ecol = doc.All;
             List<HtmlElement> nodeCols = new List<HtmlElement>();
 
-            foreach (CssCol css_text in CssCols)
+            foreach (CssCol col in CssCols)
             {
-                switch (css_text.CssType)
+                switch (col.CssType)
                 {
                     case ECssType.CssId:
                         if (nodeCols.Count > 0)
                         {
-                            nodeCols = nextId(nodeCols, css_text.Name);
+                            nodeCols = nextId(nodeCols, col.Name);
                         }
                         else
                         {
-                            nodeCols = nextId(ecol, css_text.Name);
+                            nodeCols = nextId(ecol, col.Name);
                         }
                         break;
                     case ECssType.CssName:
                         if (nodeCols.Count > 0)
                         {
-                            nodeCols = nextName(nodeCols, css_text.Name);
+                            nodeCols = nextName(nodeCols, col.Name);
                         }
                         else
                         {
-                            nodeCols = nextName(ecol, css_text.Name);
+                            nodeCols = nextName(ecol, col.Name);
                         }
                         break;
                     case ECssType.CssTag:
 
                         if (nodeCols.Count > 0)
                         {
-                            nodeCols = nextTagName(nodeCols, css_text.Name,css_text.nTh,css_text.href);
+                            nodeCols = nextTagName(nodeCols, col.Name,col.nTh,col.href);
                         }
                         else
                         {
-                            nodeCols = nextTagName(ecol, css_text.Name,css_text.nTh, css_text.href);
+                            nodeCols = nextTagName(ecol, col.Name,col.nTh, col.href);
                         }
                         break;
                     case ECssType.CssClass:
                         if (nodeCols.Count > 0)
                         {
-                            nodeCols = nextClassName(nodeCols, css_text.Name);
+                            nodeCols = nextClassName(nodeCols, col.Name);
                         }
                         else
                         {
-                            nodeCols = nextClassName(ecol, css_text.Name);
+                            nodeCols = nextClassName(ecol, col.Name);
                         }
                         break;
                     case ECssType.CssAttribute:
                         if (nodeCols.Count > 0)
                         {
-                            nodeCols = nextAttribute(nodeCols, css_text.Name, css_text.Value);
+                            nodeCols = nextAttribute(nodeCols, col.Name, col.Value);
                         }
                         else
                         {
-                            nodeCols = nextAttribute(ecol, css_text.Name, css_text.Value);
+                            nodeCols = nextAttribute(ecol, col.Name, col.Value);
                         }
                         break;
                     case ECssType.NthChild:
                         if (nodeCols.Count > 0)
                         {
-                            nodeCols = nextNthCild(nodeCols, css_text.Value, css_text.nThBase);
+                            nodeCols = nextNthCild(nodeCols, col.Value, col.nThBase);
                         }
                         else
                         {
-                            nodeCols = nextNthCild(ecol, css_text.Value, css_text.nThBase);
+                            nodeCols = nextNthCild(ecol, col.Value, col.nThBase);
                         }
                         break;
                 }
@@ -289,69 +285,69 @@ namespace CSSSharp
             HtmlElementCollection ecol = doc.All;
             List<HtmlElement> nodeCols = new List<HtmlElement>();
 
-            foreach(CssCol css_text in CssCols)
+            foreach(CssCol col in CssCols)
             {
-                switch (css_text.CssType)
+                switch (col.CssType)
                 {
                     case ECssType.CssId:
                         if (nodeCols.Count > 0)
                         {
-                            nodeCols = nextId(nodeCols, css_text.Name);
+                            nodeCols = nextId(nodeCols, col.Name);
                         }
                         else
                         {
-                            nodeCols = nextId(ecol, css_text.Name);
+                            nodeCols = nextId(ecol, col.Name);
                         }
                         break;
                     case ECssType.CssName:
                         if (nodeCols.Count > 0)
                         {
-                            nodeCols = nextName(nodeCols, css_text.Name);
+                            nodeCols = nextName(nodeCols, col.Name);
                         }
                         else
                         {
-                            nodeCols = nextName(ecol, css_text.Name);
+                            nodeCols = nextName(ecol, col.Name);
                         }
                         break;
                     case ECssType.CssTag:
 
                         if(nodeCols.Count>0)
                         {
-                            nodeCols = nextTagName(nodeCols, css_text.Name,css_text.nTh, css_text.href);
+                            nodeCols = nextTagName(nodeCols, col.Name,col.nTh, col.href);
                         }
                         else
                         {
-                            nodeCols = nextTagName(ecol, css_text.Name, css_text.nTh, css_text.href);
+                            nodeCols = nextTagName(ecol, col.Name, col.nTh, col.href);
                         }
                         break;
                     case ECssType.CssClass:
                         if (nodeCols.Count > 0)
                         {
-                            nodeCols = nextClassName(nodeCols, css_text.Name);
+                            nodeCols = nextClassName(nodeCols, col.Name);
                         }
                         else
                         {
-                            nodeCols = nextClassName(ecol, css_text.Name);
+                            nodeCols = nextClassName(ecol, col.Name);
                         }
                         break;
                     case ECssType.CssAttribute:
                         if (nodeCols.Count > 0)
                         {
-                            nodeCols = nextAttribute(nodeCols, css_text.Name, css_text.Value);
+                            nodeCols = nextAttribute(nodeCols, col.Name, col.Value);
                         }
                         else
                         {
-                            nodeCols = nextAttribute(ecol, css_text.Name, css_text.Value);
+                            nodeCols = nextAttribute(ecol, col.Name, col.Value);
                         }
                         break;
                     case ECssType.NthChild:
                         if (nodeCols.Count > 0)
                         {
-                            nodeCols = nextNthCild(nodeCols, css_text.Value,css_text.nThBase);
+                            nodeCols = nextNthCild(nodeCols, col.Value,col.nThBase);
                         }
                         else
                         {
-                            nodeCols = nextNthCild(ecol, css_text.Value, css_text.nThBase);
+                            nodeCols = nextNthCild(ecol, col.Value, col.nThBase);
                         }
                         break;
                 }
@@ -625,8 +621,8 @@ namespace CSSSharp
 
             foreach (HtmlElement node in ecol)
             {
-                string cname = node.GetAttribute(attrName).ToLower();
-                if (attrValue.ToLower().Equals(cname))
+                string value = node.GetAttribute(attrName).ToLower();
+                if (attrValue.ToLower().Equals(value))
                 {
                     nodeCols.Add(node);
                 }
@@ -638,8 +634,8 @@ namespace CSSSharp
             List<HtmlElement> nodeCols = new List<HtmlElement>();
             foreach (HtmlElement node in ecol)
             {
-                string cname = node.GetAttribute(attrName).ToLower();
-                if (attrValue.ToLower().Equals(cname))
+                string value = node.GetAttribute(attrName).ToLower();
+                if (attrValue.ToLower().Equals(value))
                 {
                     nodeCols.Add(node);
                 }
